@@ -45,6 +45,8 @@ namespace CydaTo
                 // of throwing, so the report is still sent when the agent is unreachable.
                 wpm_stats.windows_update = is_update_enabled();
                 wpm_stats.wu_schedule = get_update_schedule();
+                wpm_stats.wu_latest = get_recent_windows_updates();
+                wpm_stats.wu_available = get_available_updates();
                 // Only enable_windows_updates and set_schedule write error_message, and neither
                 // runs here, so this stays empty unless those are called in between.
                 if (error_message != "")
@@ -61,7 +63,6 @@ namespace CydaTo
 
                 URLcontainter uc = new URLcontainter();
                 string this_url = uc.url + "/device_api/device";
-                // wu_latest and wu_available are never filled here, so they serialize as null.
                 string json_data = Newtonsoft.Json.JsonConvert.SerializeObject(wpm_stats);
                 JSON_helper jh = new JSON_helper();
                 jh.http_put(this_url, json_data);

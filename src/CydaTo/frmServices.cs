@@ -76,6 +76,7 @@ namespace CydaTo
 
         public void install_jalmetec(bool customer = false, bool monitoring_cmd = false, bool block_message = false, bool mav = false)
         {
+            this.block_message = block_message;
             frmInstall frm_install = new frmInstall();
             this.Hide();
             frm_install.Show();
@@ -206,11 +207,11 @@ namespace CydaTo
                 //Download Proper Zip File
                 if (Environment.Is64BitOperatingSystem)
                 {
-                    url = "https://cdn.vendor.example/Jalmetec_x64.zip";
+                    url = FormContainer.url_container.cdn + "/Jalmetec_x64.zip";
                 }
                 else
                 {
-                    url = "https://cdn.vendor.example/Jalmetec_x32.zip";
+                    url = FormContainer.url_container.cdn + "/Jalmetec_x32.zip";
                 }
 
                 Client.DownloadFile(url, FormContainer.jalmetec_config.installpath + "\\Jalmetec.zip");
