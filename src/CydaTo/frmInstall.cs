@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using MetroFramework.Forms;
 
 namespace CydaTo
@@ -20,13 +21,14 @@ namespace CydaTo
         }
 
         /// <summary>
-        /// Shows msg at once; the install runs on this thread, so the page is repainted here.
+        /// Shows msg at once; the install runs on this thread, so the pending paints are handled
+        /// here.
         /// </summary>
         public void UpdateMsg(string msg)
         {
             DebugContainer.debug.write_debug(msg);
             lblStatus.Text = msg;
-            this.Refresh();
+            Application.DoEvents();
         }
 
         public void finishInstall(string msg)
