@@ -206,6 +206,7 @@ namespace CydaTo
             this.metroLink1.TabIndex = 74;
             this.metroLink1.Text = "Learn More";
             this.metroLink1.UseSelectable = true;
+            this.metroLink1.Click += new System.EventHandler(this.metroLabel3_Click);
             // 
             // metroLink2
             // 
