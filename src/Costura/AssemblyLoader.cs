@@ -137,8 +137,11 @@ namespace Costura
         {
             // Names that failed before return at once, so repeated resolve events do not search
             // the resources again.
-            if (nullCache.ContainsKey(assemblyName))
-                return null;
+            lock (nullCache)
+            {
+                if (nullCache.ContainsKey(assemblyName))
+                    return null;
+            }
 
             var name = new AssemblyName(assemblyName);
             var existing = ReadExistingAssembly(name);
@@ -148,7 +151,10 @@ namespace Costura
             var assembly = ReadFromEmbeddedResources(assemblyNames, symbolNames, name);
             if (assembly == null)
             {
-                nullCache.Add(assemblyName, true);
+                lock (nullCache)
+                {
+                    nullCache[assemblyName] = true;
+                }
 
                 // Retargetable names still fall back to the normal loader after being cached as
                 // missing.

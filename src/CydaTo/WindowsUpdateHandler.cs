@@ -7,7 +7,7 @@ namespace CydaTo
 {
     /// <summary>
     /// Static helper that reads the local Windows Update Agent settings and reports them to the
-    /// management server; every public path swallows its own exceptions and only writes them to the
+    /// management server; every public path swallows its own exceptions and writes them to the
     /// debug log.
     /// </summary>
     public static class WindowsUpdateHandler
@@ -47,8 +47,8 @@ namespace CydaTo
                 wpm_stats.wu_schedule = get_update_schedule();
                 wpm_stats.wu_latest = get_recent_windows_updates();
                 wpm_stats.wu_available = get_available_updates();
-                // Only enable_windows_updates and set_schedule write error_message, and neither
-                // runs here, so this stays empty unless those are called in between.
+                // Set when the schedule or the pending updates cannot be read, so the server can tell
+                // their defaults from real values; enable_windows_updates and set_schedule set it too.
                 if (error_message != "")
                 {
                     wpm_stats.wu_error = error_message;
@@ -118,8 +118,7 @@ namespace CydaTo
             DebugContainer.debug.write_debug("Checking update schedule...");
 
             Newtonsoft.Json.Linq.JObject update_schedule = new Newtonsoft.Json.Linq.JObject();
-            // Defaults of 0 are sent when the agent cannot be read, so the server cannot tell
-            // "unreadable" from a real value of 0.
+            // Defaults of 0 are sent when the agent cannot be read, and error_message says so.
             int day = 0;
             int hour = 0;
 
@@ -139,6 +138,7 @@ namespace CydaTo
             catch (Exception ex)
             {
                 DebugContainer.debug.write_debug("error checking Windows Update Service: " + ex.Message);
+                error_message = "Error reading update schedule: " + ex.Message;
             }
 
             update_schedule["day"] = day;
@@ -211,6 +211,7 @@ namespace CydaTo
             catch (Exception ex)
             {
                 DebugContainer.debug.write_debug("Error finding windows updates: " + ex.Message);
+                error_message = "Error finding windows updates: " + ex.Message;
             }
 
             update_search["required"] = required_updates;
@@ -262,9 +263,10 @@ namespace CydaTo
 
                 System.DateTime dtDateTime = new DateTime(1970, 1, 1, 0, 0, 0, 0, System.DateTimeKind.Utc);
 
-                // Seconds since the Unix epoch in UTC; Convert.ToInt32 overflows for dates after
+                // Seconds since the Unix epoch in UTC; the agent's dates are UTC already, so only a
+                // date marked as local time is converted. Convert.ToInt32 overflows for dates after
                 // January 2038, and that also goes to the catch.
-                latest_time = Convert.ToInt32((latest.ToUniversalTime() - dtDateTime).TotalSeconds);
+                latest_time = Convert.ToInt32(((latest.Kind == DateTimeKind.Local ? latest.ToUniversalTime() : latest) - dtDateTime).TotalSeconds);
 
             }
             catch(ManagementException mex)

@@ -5,7 +5,7 @@ namespace CydaTo
 {
     /// <summary>
     /// Extracts an archive into a folder and then deletes the archive, but only if extraction
-    /// finished without an exception.
+    /// finished without an exception; that exception is passed on to the caller.
     /// </summary>
     public static class Zipper
     {
@@ -38,6 +38,7 @@ namespace CydaTo
             catch (Exception ex)
             {
                 Console.WriteLine("Error unzipping: " + ex.Message);
+                throw;
             }
         }
 

@@ -256,6 +256,8 @@ namespace CydaTo
                     WshShell shell = new WshShell();
                     string shortcutnameval = "Request Service";
                     if(shop.shop_name != ""){ shortcutnameval = shop.shop_name; }
+                    // characters that a file name cannot hold are replaced
+                    foreach (char c in Path.GetInvalidFileNameChars()) { shortcutnameval = shortcutnameval.Replace(c, '_'); }
 
                     IWshShortcut Shortcut = (IWshShortcut)shell.CreateShortcut(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\jalmetec.lnk");
                     Shortcut.Arguments = "--r True";
@@ -269,6 +271,8 @@ namespace CydaTo
                     System.Threading.Thread.Sleep(5000);
                     string current = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\jalmetec.lnk";
                     string desired = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\" + shortcutnameval + ".lnk";
+                    // a shortcut left by an earlier install is replaced
+                    if (System.IO.File.Exists(desired)) { System.IO.File.Delete(desired); }
                     System.IO.File.Move(current, desired);
 
                     hkcu.SetValue("shortcut_name", shortcutnameval);
@@ -293,6 +297,7 @@ namespace CydaTo
                 {
                     hkcu.SetValue("customer_install_success", "true");
                 }
+                hkcu.Close();
 
                 frm_install.Close();
                 Process.Start((FormContainer.jalmetec_config.installpath + "\\Jalmetec.exe"));

@@ -62,6 +62,21 @@ namespace IWshRuntimeLibrary
 			set;
 		}
 
+		[DispId(1002)]
+		string Hotkey
+		//read-write
+		{
+			[DispId(1002)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[DispId(1002)]
+			[param: In]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+
 		[DispId(1003)]
 		string IconLocation
 		//read-write
@@ -72,6 +87,17 @@ namespace IWshRuntimeLibrary
 			get;
 			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 			[DispId(1003)]
+			[param: In]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+
+		[DispId(1004)]
+		string RelativePath
+		//write-only
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[DispId(1004)]
 			[param: In]
 			[param: MarshalAs(UnmanagedType.BStr)]
 			set;
@@ -122,6 +148,10 @@ namespace IWshRuntimeLibrary
 			[param: MarshalAs(UnmanagedType.BStr)]
 			set;
 		}
+
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		[DispId(2000)]
+		void Load([In] [MarshalAs(UnmanagedType.BStr)] string PathLink);
 
 		/// <summary>
 		/// Properties set on the shortcut are not written to the .lnk file until Save is called.

@@ -25,13 +25,25 @@ namespace IWshRuntimeLibrary
 
         public string Description { get; set; }
 
+        public string Hotkey { get; set; }
+
         public string IconLocation { get; set; }
+
+        public string RelativePath { private get; set; }
 
         public string TargetPath { get; set; }
 
         public int WindowStyle { get; set; }
 
         public string WorkingDirectory { get; set; }
+
+        /// <summary>
+        /// CydaTo never loads a shortcut, so the stand-in does not read one back.
+        /// </summary>
+        public void Load(string PathLink)
+        {
+            throw new System.NotSupportedException("The WshShell stand-in does not load shortcuts");
+        }
 
         public void Save()
         {

@@ -46,12 +46,12 @@ namespace CydaTo.Tests
         }
 
         [Fact]
-        public void an_unreadable_archive_stays_on_disk()
+        public void an_unreadable_archive_fails_and_stays_on_disk()
         {
             string folder = InstallTests.temp_folder();
             string zip = Path.Combine(folder, "broken.zip");
             File.WriteAllText(zip, "not a zip");
-            Zipper.UnZip(zip, folder);
+            Assert.ThrowsAny<System.Exception>(() => Zipper.UnZip(zip, folder));
             Assert.True(File.Exists(zip));
         }
     }
