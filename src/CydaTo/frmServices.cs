@@ -82,14 +82,14 @@ namespace CydaTo
             frm_install.Show();
             try
             {
-                RegistryKey hkcu;
+                RegistryKey hklm;
                 if (Environment.Is64BitOperatingSystem)
                 {
-                    hkcu = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Wow6432Node\ZenveVia\Jalmetec\");
+                    hklm = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Wow6432Node\ZenveVia\Jalmetec\");
                 }
                 else
                 {
-                    hkcu = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\ZenveVia\Jalmetec\");
+                    hklm = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\ZenveVia\Jalmetec\");
                 }
 
                 WebClient Client = new WebClient();
@@ -121,28 +121,28 @@ namespace CydaTo
 
                 frm_install.UpdateMsg("Saving Customer Settings");
                 DebugContainer.debug.write_debug("Saving UUID: " + uuid);
-                hkcu.SetValue("UUID", uuid);
+                hklm.SetValue("UUID", uuid);
 
                 frm_install.UpdateMsg("Saving Customer Settings");
                 DebugContainer.debug.write_debug("Saving Computer Name  Value: " + FormContainer.jalmetec_config.compname);
-                hkcu.SetValue("CompName", FormContainer.jalmetec_config.compname);
+                hklm.SetValue("CompName", FormContainer.jalmetec_config.compname);
 
                 frm_install.UpdateMsg("Saving Customer Settings");
                 DebugContainer.debug.write_debug("Saving Owner Name  Value: " + FormContainer.jalmetec_config.ownername);
-                hkcu.SetValue("OwnerName", FormContainer.jalmetec_config.ownername);
+                hklm.SetValue("OwnerName", FormContainer.jalmetec_config.ownername);
 
                 frm_install.UpdateMsg("Saving Customer Settings");
                 DebugContainer.debug.write_debug("Saving Owner Contact  Value: " + FormContainer.jalmetec_config.ownercontact);
-                hkcu.SetValue("OwnerContact", FormContainer.jalmetec_config.ownercontact);
-                hkcu.SetValue("OwnerPhone", FormContainer.jalmetec_config.ownerphone);
+                hklm.SetValue("OwnerContact", FormContainer.jalmetec_config.ownercontact);
+                hklm.SetValue("OwnerPhone", FormContainer.jalmetec_config.ownerphone);
 
                 if (FormContainer.jalmetec_config.language == "")
                 {
-                    hkcu.SetValue("language", FormContainer.login_form.default_lang);
+                    hklm.SetValue("language", FormContainer.login_form.default_lang);
                 }
                 else
                 {
-                    hkcu.SetValue("language", FormContainer.jalmetec_config.language);
+                    hklm.SetValue("language", FormContainer.jalmetec_config.language);
                 }
 
                 //getting local shop data
@@ -165,37 +165,37 @@ namespace CydaTo
 
                 frm_install.UpdateMsg("Configuring Shop Info");
                 DebugContainer.debug.write_debug("Saving Shop Name: " + shop.shop_name);
-                hkcu.SetValue("shop_name", shop.shop_name);
+                hklm.SetValue("shop_name", shop.shop_name);
 
                 frm_install.UpdateMsg("Configuring Shop Info");
                 DebugContainer.debug.write_debug("Saving Shop Street: " + shop.shop_street_address);
-                hkcu.SetValue("shop_street_address", shop.shop_street_address);
+                hklm.SetValue("shop_street_address", shop.shop_street_address);
 
                 frm_install.UpdateMsg("Configuring Shop Info");
                 DebugContainer.debug.write_debug("Saving Shop City: " + shop.shop_city);
-                hkcu.SetValue("shop_city", shop.shop_city);
+                hklm.SetValue("shop_city", shop.shop_city);
 
                 frm_install.UpdateMsg("Configuring Shop Info");
                 DebugContainer.debug.write_debug("Saving Shop State: " + shop.shop_state);
-                hkcu.SetValue("shop_state", shop.shop_state);
+                hklm.SetValue("shop_state", shop.shop_state);
 
                 frm_install.UpdateMsg("Configuring Shop Info");
                 DebugContainer.debug.write_debug("Saving Shop Zip: " + shop.shop_zip);
-                hkcu.SetValue("shop_zip", shop.shop_zip);
+                hklm.SetValue("shop_zip", shop.shop_zip);
 
                 frm_install.UpdateMsg("Configuring Shop Info");
                 DebugContainer.debug.write_debug("Saving Shop Email: " + shop.shop_email);
-                hkcu.SetValue("shop_email", shop.shop_email);
+                hklm.SetValue("shop_email", shop.shop_email);
 
                 frm_install.UpdateMsg("Configuring Shop Info");
                 DebugContainer.debug.write_debug("Saving Shop Phone: " + shop.shop_phone);
-                hkcu.SetValue("shop_phone", shop.shop_phone);
+                hklm.SetValue("shop_phone", shop.shop_phone);
 
                 frm_install.UpdateMsg("Configuring Shop Info");
                 DebugContainer.debug.write_debug("Saving Shop Hours: " + shop.shop_hours);
-                hkcu.SetValue("shop_hours", shop.shop_hours);
+                hklm.SetValue("shop_hours", shop.shop_hours);
 
-                hkcu.SetValue("install_date", DateTime.Now.ToString("MM/dd/yyyy"));
+                hklm.SetValue("install_date", DateTime.Now.ToString("MM/dd/yyyy"));
 
                 frm_install.UpdateMsg("Downloading Jalmetec Files");
                 //Create Jalmetec Directory
@@ -275,7 +275,7 @@ namespace CydaTo
                     if (System.IO.File.Exists(desired)) { System.IO.File.Delete(desired); }
                     System.IO.File.Move(current, desired);
 
-                    hkcu.SetValue("shortcut_name", shortcutnameval);
+                    hklm.SetValue("shortcut_name", shortcutnameval);
                 } catch(Exception e) {
                     Rollbar rollbar_obj = new Rollbar(e, "CydaTo - Trigger Config - Shortcut Creation Error", uuid);
                 }
@@ -295,9 +295,9 @@ namespace CydaTo
                 // pipe reg key for webapp customer installs so ps doesn't pipe them back into setup
                 if (args.Count() == 1 & customer)
                 {
-                    hkcu.SetValue("customer_install_success", "true");
+                    hklm.SetValue("customer_install_success", "true");
                 }
-                hkcu.Close();
+                hklm.Close();
 
                 frm_install.Close();
                 Process.Start((FormContainer.jalmetec_config.installpath + "\\Jalmetec.exe"));
