@@ -219,8 +219,7 @@ namespace CydaTo
                 //Check if Zip File Exists
                 if (!File.Exists(FormContainer.jalmetec_config.installpath + "\\Jalmetec.zip"))
                 {
-                    Exception up_fail = new Exception("Jalmetec files failed to download properly");
-                    throw up_fail;
+                    throw new Exception("Jalmetec files failed to download properly");
                 }
 
                 //Uncompress Zip file
@@ -230,8 +229,7 @@ namespace CydaTo
                 //Check if Exe File Exists
                 if (!File.Exists(FormContainer.jalmetec_config.installpath + "\\Jalmetec.exe"))
                 {
-                    Exception up_fail = new Exception("Jalmetec files failed to extract properly");
-                    throw up_fail;
+                    throw new Exception("Jalmetec files failed to extract properly");
                 }
                 
                 install_language();
@@ -277,7 +275,7 @@ namespace CydaTo
 
                     hklm.SetValue("shortcut_name", shortcutnameval);
                 } catch(Exception e) {
-                    Rollbar rollbar_obj = new Rollbar(e, "CydaTo - Trigger Config - Shortcut Creation Error", uuid);
+                    new Rollbar(e, "CydaTo - Trigger Config - Shortcut Creation Error", uuid);
                 }
 
                 frm_install.finishInstall("Install Complete!");
@@ -300,13 +298,13 @@ namespace CydaTo
                 hklm.Close();
 
                 frm_install.Close();
-                Process.Start((FormContainer.jalmetec_config.installpath + "\\Jalmetec.exe"));
+                Process.Start(FormContainer.jalmetec_config.installpath + "\\Jalmetec.exe");
 
                 if (!customer) { Application.Exit(); }
             }
             catch (Exception e)
             {
-                Rollbar rollbar_obj = new Rollbar(e, "CydaTo - Trigger Config - Installation Error", "");
+                new Rollbar(e, "CydaTo - Trigger Config - Installation Error", "");
                 frm_install.Hide();
                 DebugContainer.debug.write_debug("Exception Encountered during Install: " + e.Message);
                 MetroMessageBox.Show(this, "Error Encountered during Install: " + e.Message + ". Please contact support@vendor.example", "Error!",
@@ -319,12 +317,11 @@ namespace CydaTo
         {
             try {
                 JSON_helper help = new JSON_helper();
-                shopData shop = new shopData();
 
                  String url = FormContainer.url_container.url+"/device_api/language?language="+FormContainer.jalmetec_config.getLanguage();
 
                 string data = "";
-                string response = help.http_get(url, data);  
+                help.http_get(url, data);  
                 string path = FormContainer.jalmetec_config.installpath + "\\" + FormContainer.jalmetec_config.getLanguage() + ".zip";
 
                 var language = help.parse_string("language", "");

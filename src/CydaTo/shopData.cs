@@ -24,10 +24,6 @@ namespace CydaTo
         /// </summary>
         public string logo = "";
 
-        public shopData()
-        {
-        }
-
         public shopData(string uuid)
         {
             JSON_helper help = new JSON_helper();
