@@ -133,7 +133,7 @@ namespace CydaTo
                 day = (int)au.Settings.ScheduledInstallationDay;
                 // ScheduledInstallationTime is an hour of the day, so it is stored as "hour"
                 // without conversion.
-                hour = (int)au.Settings.ScheduledInstallationTime;
+                hour = au.Settings.ScheduledInstallationTime;
             }
             catch (Exception ex)
             {
